@@ -12,6 +12,7 @@ public class OnTrigerEnterCubeAdd : MonoBehaviour {
 
     void loadDisplayAd()
     {
+        AppTracker.loadModule("inapp");
     }
 
     void Update()

@@ -13,7 +13,7 @@ public class car : MonoBehaviour {
 	void Update () {
 	
 	}
-	void onCollisionEnter(Collider col)
+	void OnCollisionEnter(Collision col)
 	{
 		if (col.gameObject.tag == "car1")
 		{
