@@ -15,7 +15,7 @@ public static class Program
 	public static void Run(TextReader input)
 	{
 		Engine.Reset();
-		var zombieAttack1 = new AudioClip { name = "zombieAttack1" };
+		var zombieAttack1 = new AudioClip { name = "zombieAttack1", length = 2 };
 		new GameObject("menu").AddComponent<menuu>().skins = new GUISkin { customStyles = new[] { new GUIStyle(), new GUIStyle() } };
 		var elephant = new GameObject("elephant");
 		elephant.AddComponent<Animation>();

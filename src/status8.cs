@@ -85,7 +85,7 @@ using AssemblyCSharp;
 			source.volume = volume;
 			source.minDistance = 20;
 			source.Play();
-			audio.PlayOneShot (clip, 2);
+			Destroy (go, clip.length);
 			
 		}
 		

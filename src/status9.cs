@@ -80,9 +80,7 @@ using AssemblyCSharp;
 			source.volume = volume;
 			source.minDistance = 20;
 			source.Play();
-			// This also plays the clip at volume 2 from this object's own AudioSource, on top of
-			// the separate one-shot object.
-			audio.PlayOneShot (clip, 2);
+			Destroy (go, clip.length);
 			
 		}
 		

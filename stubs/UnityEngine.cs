@@ -14,7 +14,7 @@ namespace UnityEngine
 	{
 		public static decimal time;
 		public static List<GameObject> scene = new List<GameObject>();
-		static List<(decimal due, MonoBehaviour owner, Action run)> timers = new List<(decimal, MonoBehaviour, Action)>();
+		static List<(decimal due, Component owner, Action run)> timers = new List<(decimal, Component, Action)>();
 
 		public static void Reset()
 		{
@@ -29,7 +29,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// One frame at the current time: Update, then the coroutines and Invoke calls that are due, then OnGUI with
+		/// One frame at the current time: Update, then the coroutines, Invoke and Destroy calls that are due, then OnGUI with
 		/// the frame's click, if any (GUI coordinates); then the clock moves on by dt.
 		/// </summary>
 		public static void Frame(decimal dt, float clickX = -1, float clickY = -1)
@@ -65,7 +65,7 @@ namespace UnityEngine
 				m.Invoke(behaviour, m.GetParameters().Length == 0 ? null : new[] { value });
 		}
 
-		internal static void Schedule(MonoBehaviour owner, float seconds, Action run)
+		internal static void Schedule(Component owner, float seconds, Action run)
 		{
 			timers.Add((time + (decimal)seconds, owner, run));
 		}
@@ -85,6 +85,11 @@ namespace UnityEngine
 		{
 			Engine.scene.Remove((GameObject)obj);
 			Engine.Log(obj.name + " destroyed");
+		}
+
+		public static void Destroy(Object obj, float t)
+		{
+			Engine.Schedule(((GameObject)obj).transform, t, () => Destroy(obj));
 		}
 	}
 
@@ -186,6 +191,7 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
+		public float length;
 	}
 
 	public class AudioSource : Behaviour

@@ -54,7 +54,7 @@ public class JobTests
 	public void SoldierDiesOnItsOwnSignalAlone(string n)
 	{
 		var soldier = "0.0s soldier" + n;
-		Assert.Equal(new[] { soldier + " plays Daying_on_back", "0.0s One shot audio plays zombieAttack1 at volume 1", soldier + " plays zombieAttack1 at volume 2", "1.2s soldier" + n + " stops Daying_on_back", "1.3s soldier" + n + " destroyed" }, Run("isdie" + n + "\nwait 3\n"));
+		Assert.Equal(new[] { soldier + " plays Daying_on_back", "0.0s One shot audio plays zombieAttack1 at volume 1", "1.2s soldier" + n + " stops Daying_on_back", "1.3s soldier" + n + " destroyed", "2.0s One shot audio destroyed" }, Run("isdie" + n + "\nwait 3\n"));
 		Assert.False(MSPFps.isdie8 || MSPFps.isdie9);
 	}
 
