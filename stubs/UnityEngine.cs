@@ -114,11 +114,6 @@ namespace UnityEngine
 			return (T)Add(new T());
 		}
 
-		public Component AddComponent(string className)
-		{
-			return Add((Component)Activator.CreateInstance(Type.GetType("UnityEngine." + className)));
-		}
-
 		Component Add(Component component)
 		{
 			component.gameObject = this;
